@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; it does nothing.
+/// </summary>
+public class Data_loader : MonoBehaviour {
+}
