@@ -147,7 +147,7 @@ public class Save_master : MonoBehaviour {
 			// These two keys have no profile prefix, so they are shared by every profile, and
 			// Clear leaves them in place.
 			PlayerPrefs.SetInt ("ads_counter", Ads_counter.ads_counter);
-			PlayerPrefs.SetInt ("ip_counter", Ads_counter.ads_counter);
+			PlayerPrefs.SetInt ("ip_counter", Ads_counter.ip_counter);
 
 			PlayerPrefs.SetFloat (name + "protect", Virus_protection.carac.get());
 
