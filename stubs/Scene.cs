@@ -39,7 +39,7 @@ namespace UnityEngine
 					continue;
 				Vector3 centre = go.transform.position;
 				Vector3 scale = go.transform.localScale;
-				if (System.Math.Abs(point.x - centre.x) <= box.size.x * scale.x / 2f && System.Math.Abs(point.y - centre.y) <= box.size.y * scale.y / 2f)
+				if (System.Math.Abs(point.x - centre.x) < box.size.x * scale.x / 2f && System.Math.Abs(point.y - centre.y) < box.size.y * scale.y / 2f)
 					return box;
 			}
 			return null;
