@@ -25,7 +25,7 @@ public class menu : MonoBehaviour {
 		}
 	}
 
-	void OntouchDown() {
+	void OnTouchDown() {
 		GlobalAction.screen_index = 1;
 	}
 }
