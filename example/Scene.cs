@@ -17,7 +17,7 @@ public static class Scene
 	{
 		if (fresh != null)
 			foreach (KeyValuePair<FieldInfo, object> field in fresh)
-				field.Key.SetValue(null, field.Value is Array a ? a.Clone() : field.Value);
+				field.Key.SetValue(null, Copy(field.Value));
 		Engine.Clear();
 
 		GameObject camera = Obj("camera");
@@ -50,8 +50,14 @@ public static class Scene
 			foreach (Type type in typeof(Ordi).Assembly.GetTypes())
 				foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 					if (!f.IsLiteral && !f.IsInitOnly)
-						fresh[f] = f.GetValue(null) is Array a ? a.Clone() : f.GetValue(null);
+						fresh[f] = Copy(f.GetValue(null));
 		}
+	}
+
+	/// <summary>An array is kept as a copy, so that the game's changes to it stay out of the start state.</summary>
+	static object Copy(object value)
+	{
+		return value is Array a ? a.Clone() : value;
 	}
 
 	static void Computer()
