@@ -27,18 +27,13 @@ namespace UnityEngine
 			Engine.Destroy((GameObject)obj);
 		}
 
-		/// <summary>Active objects of the scene (GameObjects, or components of type T).</summary>
+		/// <summary>The active objects of the scene of type T (the scripts ask for GameObjects).</summary>
 		public static T[] FindObjectsOfType<T>() where T : Object
 		{
 			List<T> found = new List<T>();
 			foreach (GameObject go in Engine.Active())
-			{
 				if (go is T t)
 					found.Add(t);
-				foreach (Component c in go.components)
-					if (c is T tc)
-						found.Add(tc);
-			}
 			return found.ToArray();
 		}
 
