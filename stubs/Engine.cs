@@ -93,7 +93,6 @@ namespace UnityEngine
 		public static GameObject Prefab(GameObject go)
 		{
 			roots.Remove(go);
-			go.prefab = true;
 			return go;
 		}
 

@@ -6,7 +6,6 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool prefab;
 
 		public string tag = "Untagged";
 		public bool activeSelf { get; internal set; } = true;
@@ -26,7 +25,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Adds a component; once the frames run, Awake runs at once when the object is active in the scene.
-		/// The scene built before the first frame is woken by that frame, its fields wired first as a loaded scene's.</summary>
+		/// The scene built before the first frame is woken by Engine.Load or that frame, its fields wired first as a loaded scene's.</summary>
 		public T AddComponent<T>() where T : Component, new()
 		{
 			T c = new T();
