@@ -69,11 +69,7 @@ namespace UnityEngine
 		/// <summary>Wakes the scene built so far, as a scene load does; returns its active behaviours.</summary>
 		public static List<MonoBehaviour> Load()
 		{
-			List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-			foreach (GameObject go in Active())
-				foreach (Component c in go.components)
-					if (c is MonoBehaviour b)
-						behaviours.Add(b);
+			List<MonoBehaviour> behaviours = Behaviours();
 			foreach (MonoBehaviour b in behaviours)
 				Wake(b);
 			return behaviours;
@@ -82,10 +78,8 @@ namespace UnityEngine
 		/// <summary>Sends OnApplicationQuit to the scene and writes the preferences.</summary>
 		public static void Quit()
 		{
-			foreach (GameObject go in Active())
-				foreach (Component c in go.components.ToArray())
-					if (c is MonoBehaviour b)
-						Call(b, "OnApplicationQuit");
+			foreach (MonoBehaviour b in Behaviours())
+				Call(b, "OnApplicationQuit");
 			PlayerPrefs.Save();
 		}
 
@@ -113,6 +107,16 @@ namespace UnityEngine
 			while (t.parent != null)
 				t = t.parent;
 			return roots.Contains(t.gameObject);
+		}
+
+		static List<MonoBehaviour> Behaviours()
+		{
+			List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+			foreach (GameObject go in Active())
+				foreach (Component c in go.components)
+					if (c is MonoBehaviour b)
+						behaviours.Add(b);
+			return behaviours;
 		}
 
 		/// <summary>The active objects of the scene, parents before children.</summary>
