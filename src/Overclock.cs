@@ -62,7 +62,9 @@ public class Overclock : MonoBehaviour {
 			yield return new WaitForSeconds(0.1f);
 		}
 		timer = 0;
-		multi = 1;
+		if (!Overclock1.boosting) {
+			multi = 1;
+		}
 		boosting = false;
 		text.Set ("2 Mins\nx10 Boost\n10 IPs");
 	}

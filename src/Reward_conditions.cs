@@ -76,9 +76,6 @@ public class Reward_conditions : MonoBehaviour
 		return "+" + number + " Skin";
 	}
 
-	/// <summary>
-	/// Labels differ from main_reward: the bank label reads 4x while the payout multiplies by 5.
-	/// </summary>
 	public static string disp_reward(int value)
 	{
 		switch(value)
@@ -87,7 +84,7 @@ public class Reward_conditions : MonoBehaviour
 			return ip_reward_disp(3);
 
 		case 1:
-			return bank_reward_disp(4);
+			return bank_reward_disp(5);
 
 		case 2:
 			return boost_reward_disp(30f);

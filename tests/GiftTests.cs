@@ -81,7 +81,7 @@ public class GiftTests : Play
 	public void Reward_labels_and_Ip_counted_only_on_the_next_day()
 	{
 		Assert.Equal("+3 Ip", Reward_conditions.disp_reward(0));
-		Assert.Equal("4x Bank", Reward_conditions.disp_reward(1));
+		Assert.Equal("5x Bank", Reward_conditions.disp_reward(1));
 		Assert.Equal("Boost 30", Reward_conditions.disp_reward(2));
 		Assert.Equal("+1 Random", Reward_conditions.disp_reward(3));
 		Assert.Equal("+1 Skin", Reward_conditions.disp_reward(4));

@@ -71,6 +71,18 @@ public class OverclockTests : Play
 	}
 
 	[Fact]
+	public void Started_with_no_x10_time_keeps_a_running_x100_boost()
+	{
+		// Started reaches the objects in no set order: here the x10 hears it after the x100.
+		Start();
+		Ordi.carac.ip = 100;
+		Host.Touch("overclock_100");
+		Host.Touch("yes");
+		Host.Find("Overlock").SendMessage("Started");
+		Assert.Equal(100, Overclock.multi);
+	}
+
+	[Fact]
 	public void Start_boost_adds_to_the_time_left()
 	{
 		Start();
