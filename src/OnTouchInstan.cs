@@ -8,10 +8,10 @@ public class OnTouchInstan : MonoBehaviour {
 	/// Each touch creates an instance; if it has a ScreenOffset, it is tied to the current screen.
 	/// </summary>
 	void OnTouchDown() {		
-		GameObject truc = Instantiate(instant) as GameObject;
-		ScreenOffset tru = truc.GetComponent<ScreenOffset> ();
-		if (tru != null) {
-			tru.offset = GlobalAction.screen_index;
+		GameObject instance = Instantiate(instant) as GameObject;
+		ScreenOffset screen_offset = instance.GetComponent<ScreenOffset> ();
+		if (screen_offset != null) {
+			screen_offset.offset = GlobalAction.screen_index;
 		}
 	}
 }
