@@ -69,8 +69,7 @@ public class Slider_list : MonoBehaviour
 	void OnTouchStay(Vector3 point)
 	{
 		// Out of range starts the bounce back and ignores the finger until it ends.
-		bool temp = out_of_range();
-		if(temp || backing)
+		if(out_of_range() || backing)
 		{
 			return;
 		}
@@ -119,15 +118,13 @@ public class Slider_list : MonoBehaviour
 			else
 			{
 				col.size = init_col_size;
-				Vector2 act = point;
-
 				// Uses the sample farther from the release point for a steadier flick.
 				if(Vector2.Distance(previous_point,point) < Vector2.Distance(p_previous_point,point))
 				{
 					previous_point = p_previous_point;
 				}
 
-				velocity = (Vector2)act - previous_point;
+				velocity = (Vector2)point - previous_point;
 
 				init_slider_pos = transform.position;
 
