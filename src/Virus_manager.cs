@@ -72,7 +72,6 @@ public class Virus_manager : MonoBehaviour {
 			by = UnityEngine.Random.Range (0.3f, 0.7f);
 		}
 
-		Vector3 vec3 = new Vector3 (bx * GlobalScreen.dim.x, by*GlobalScreen.dim.y, 0f);
-		return vec3;
+		return new Vector3 (bx * GlobalScreen.dim.x, by*GlobalScreen.dim.y, 0f);
 	}
 }
