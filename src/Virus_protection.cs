@@ -81,7 +81,7 @@ public class Virus_protection : MonoBehaviour {
 	}
 
 	public double get_multiplier() {
-		if ((this.protection_life > 0f)) {
+		if (protection_life > 0f) {
 			return 3;
 		}else{
 		     return 1;
