@@ -38,7 +38,7 @@ public class Gift_manager : MonoBehaviour
 	void disp_condition(int cond)
 	{
 		// Expects the condition label as the third child of each day.
-		GameObject cube = list[cond].transform.GetChild(2).gameObject;
-		cube.GetComponent<GlobalText>().Set(Reward_conditions.Disp_condition(cond));
+		GameObject label = list[cond].transform.GetChild(2).gameObject;
+		label.GetComponent<GlobalText>().Set(Reward_conditions.Disp_condition(cond));
 	}
 }
